@@ -6,6 +6,49 @@ namespace ZAMN_Genesis_Editor
 {
     public partial class Form1 : Form
     {
+        // Search patterns: each handler finds its value at a fixed offset from where one of these
+        // occurs in the ROM.
+        private byte[] invTimer = { 0x33, 0xFC, 0x4A, 0x6D };
+        private byte[] contHealth = { 0x31, 0x7C, 0x4B, 0x70 };
+        private byte[] shoeTimer = { 0x0C, 0x6D, 0x4C, 0x71 };
+        private byte[] monsterTimer = { 0x0C, 0x6E, 0x4D, 0x72 };
+        private byte[] ghostTimer = { 0x0C, 0x6F, 0x4E, 0x73 };
+        private byte[] hpWerewolf = { 0x1B, 0x7C, 0x57, 0x31 };
+        private byte[] hpPurpleAnt = { 0x1B, 0x7D, 0x41, 0x32 };
+        private byte[] hpSnakeoid = { 0x1B, 0x7E, 0x53, 0x33 };
+        private byte[] hpGiantBabyPattern = { 0x1B, 0x7F, 0x47, 0x34 };
+        private byte[] pickupBaseAddr = { 0x50, 0x49, 0x43, 0x4B };
+        private byte[] hpBossSpider1 = { 0x13, 0xFC, 0x53, 0x01 };
+        private byte[] hpBossSpider2 = { 0x13, 0xFC, 0x53, 0x02 };
+        private byte[] hpBossHead1 = { 0x13, 0xFC, 0x48, 0x01 };
+        private byte[] hpBossHead2 = { 0x13, 0xFC, 0x48, 0x02 };
+        private byte[] music = { 0x4D, 0x55, 0x53, 0x43 };
+        private byte[] pointsRescued = { 0x06, 0xB9, 0x52, 0x45 };
+        private byte[] playMonsterPattern = { 0x4F, 0x50, 0x54, 0x01 };
+        private byte[] levelSelectPattern2 = { 0x4F, 0x50, 0x54, 0x02 };
+        private byte[] zombiesIgnorePattern = { 0x4F, 0x50, 0x54, 0x03 };
+        private byte[] walkFasterPattern = { 0x4F, 0x50, 0x54, 0x04 };
+        private byte[] noKickbackPattern = { 0x4F, 0x50, 0x54, 0x05 };
+        private byte[] invNeighborsPattern = { 0x4F, 0x50, 0x54, 0x06 };
+
+        // The option bytes kept by the last options read, and the words the dump prints.
+        private byte playMonsterVar, levelSelectVar, zombiesIgnoreVar, walkFast, noKick, invNeighbor;
+        private string regionValue, playMonsterValue, levelSelectRegion1Value, levelSelectRegion2Value, levelSelectValue,
+            zombiesIgnoreValue, walkFastValue, noKickbackValue, invNeighborsValue;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void openBtn_Click(object sender, EventArgs e)
+        {
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                textBox1.Text = ofd.FileName;
+            }
+        }
+
         private void showROMlastBtn_Click(object sender, EventArgs e)
         {
             // The guard only checks that textBox1 is not empty; the file actually read is
@@ -44,6 +87,7 @@ namespace ZAMN_Genesis_Editor
                     // bytes that sit before the pattern. Here the word starts 3 bytes before the
                     // match.
                     b.BaseStream.Position = pos - 3;
+                    invWhenHit14TxtBox.Text = b.BaseStream.Position.ToString("X");
                     // BinaryReader reads the two bytes low byte first, so bytes 01 2C come back as
                     // 0x2C01. ReverseBytes16 is applied to that result before it reaches the
                     // control, for every 16-bit field in these handlers.
@@ -54,6 +98,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 24;
+                    invWhenDie15TxtBox.Text = b.BaseStream.Position.ToString("X");
                     lastInvDieNUD.Value = ReverseBytes16(b.ReadUInt16());
 
                     pos = 0;
@@ -61,6 +106,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos - 2;
+                    lastSpeedShoes16TxtBox.Text = b.BaseStream.Position.ToString("X");
                     lastShoesNUD.Value = ReverseBytes16(b.ReadUInt16());
 
                     pos = 0;
@@ -68,6 +114,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos - 2;
+                    lastMonster17TxtBox.Text = b.BaseStream.Position.ToString("X");
                     lastMonsterNUD.Value = ReverseBytes16(b.ReadUInt16());
 
                     pos = 0;
@@ -75,6 +122,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos - 2;
+                    lastGhost18TxtBox.Text = b.BaseStream.Position.ToString("X");
                     lastGhostNUD.Value = ReverseBytes16(b.ReadUInt16());
                 }
             }
@@ -103,6 +151,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 24;
+                    hpWereWolf27TxtBox.Text = b.BaseStream.Position.ToString("X");
                     // Enemy hit points are single bytes, so no byte swap is needed.
                     hpWerewolfNUD.Value = b.ReadByte();
 
@@ -111,6 +160,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 13;
+                    hpPurpleAnt28TxtBox.Text = b.BaseStream.Position.ToString("X");
                     hpPurpleAntNUD.Value = b.ReadByte();
 
                     pos = 0;
@@ -120,6 +170,7 @@ namespace ZAMN_Genesis_Editor
                     // The HP byte sits just before the match. A match at offset 0 would make the
                     // position negative.
                     b.BaseStream.Position = pos - 1;
+                    hpSnakeoid29TxtBox.Text = b.BaseStream.Position.ToString("X");
                     hpSnakeoidNUD.Value = b.ReadByte();
 
                     pos = 0;
@@ -127,6 +178,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos - 7;
+                    hpGiantBabyTxtBox.Text = b.BaseStream.Position.ToString("X");
                     hpGiantBabyNUD.Value = b.ReadByte();
                 }
             }
@@ -160,6 +212,7 @@ namespace ZAMN_Genesis_Editor
                     { return; }
                     // The squirtgun ammo word starts 4 bytes after the match.
                     b.BaseStream.Position = pos + 4;
+                    pickupSquirtgun19TxtBox.Text = b.BaseStream.Position.ToString("X");
                     pickupSquirtgunAmmoNUD.Value = ReverseBytes16(b.ReadUInt16());
 
                     pos = 0;
@@ -167,6 +220,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 14;
+                    pickupBazooka20TxtBox.Text = b.BaseStream.Position.ToString("X");
                     pickupBazookaAmmoNUD.Value = ReverseBytes16(b.ReadUInt16());
 
                     pos = 0;
@@ -174,6 +228,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 119;
+                    pickupFirstAid21TxtBox.Text = b.BaseStream.Position.ToString("X");
                     pickupHealthKitNUD.Value = b.ReadByte();
 
                     pos = 0;
@@ -181,6 +236,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 105;
+                    pickupKeys22TxtBox.Text = b.BaseStream.Position.ToString("X");
                     pickupKeysNUD.Value = b.ReadByte();
 
                     pos = 0;
@@ -188,6 +244,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 16;
+                    pickupSodaCans23TxtBox.Text = b.BaseStream.Position.ToString("X");
                     pickupSodaCansNUD.Value = ReverseBytes16(b.ReadUInt16());
 
                     pos = 0;
@@ -195,6 +252,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 24;
+                    pickupDishes24TxtBox.Text = b.BaseStream.Position.ToString("X");
                     pickupDishesNUD.Value = ReverseBytes16(b.ReadUInt16());
 
                     pos = 0;
@@ -202,6 +260,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 10;
+                    pickupWeedEater25TxtBox.Text = b.BaseStream.Position.ToString("X");
                     pickupWeedEaterNUD.Value = ReverseBytes16(b.ReadUInt16());
 
                     pos = 0;
@@ -209,6 +268,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 6;
+                    pickupFireExt26TxtBox.Text = b.BaseStream.Position.ToString("X");
                     pickupFireExtNUD.Value = ReverseBytes16(b.ReadUInt16());
                 }
             }
@@ -237,6 +297,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos - 1;
+                    hpBossSpiderStart30TxtBox.Text = b.BaseStream.Position.ToString("X");
                     hpBossSpider1NUD.Value = b.ReadByte();
 
                     pos = 0;
@@ -246,6 +307,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 11;
+                    hpBossSpiderMiddle31TxtBox.Text = b.BaseStream.Position.ToString("X");
                     hpBossSpider2NUD.Value = b.ReadByte();
 
                     pos = 0;
@@ -253,6 +315,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 23;
+                    hpBossSpiderFinal32TxtBox.Text = b.BaseStream.Position.ToString("X");
                     hpBossSpider3NUD.Value = b.ReadByte();
 
                     pos = 0;
@@ -260,6 +323,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 43;
+                    hpBossSpiderAssist33TxtBox.Text = b.BaseStream.Position.ToString("X");
                     hpAdditionalDamageNUD.Value = b.ReadByte();
 
                     pos = 0;
@@ -267,6 +331,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 9;
+                    hpBossHeadStart34TxtBox.Text = b.BaseStream.Position.ToString("X");
                     hpBossHead1NUD.Value = b.ReadByte();
 
                     pos = 0;
@@ -274,6 +339,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 8;
+                    hpBossHeadFinal35TxtBox.Text = b.BaseStream.Position.ToString("X");
                     hpBossHead2NUD.Value = b.ReadByte();
                 }
             }
@@ -302,6 +368,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 5;
+                    music37TxtBox.Text = b.BaseStream.Position.ToString("X");
                     // Music is a single byte, 5 bytes after the match.
                     musicNUD.Value = b.ReadByte();
 
@@ -312,6 +379,7 @@ namespace ZAMN_Genesis_Editor
                     // The points-per-rescue word sits 59 bytes after the match and is byte-swapped
                     // like the timers.
                     b.BaseStream.Position = pos + 59;
+                    pointsRescued36TxtBox.Text = b.BaseStream.Position.ToString("X");
                     pointsRescuedNUD.Value = ReverseBytes16(b.ReadUInt16());
                 }
             }
@@ -349,6 +417,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 11;
+                    playMonsterTxtBox.Text = b.BaseStream.Position.ToString("X");
                     // The byte is kept in a field because dumpBtn_Click reports ON or OFF from it.
                     // The dump therefore shows the last read made by this handler, not a fresh
                     // read of the file.
@@ -367,6 +436,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos + 105;
+                    levelSelect4TxtBox.Text = b.BaseStream.Position.ToString("X");
                     levelSelectVar = b.ReadByte();
                     // 0x4E is the high byte of the ON words in the dump (0x4E71, 0x4E75). The same
                     // test is used for zombies ignore and invincible neighbors.
@@ -380,6 +450,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos - 13;
+                    zombiesIgnoreTxtBox.Text = b.BaseStream.Position.ToString("X");
                     zombiesIgnoreVar = b.ReadByte();
                     if (zombiesIgnoreVar == 0x4E)
                     {
@@ -391,6 +462,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos - 10;
+                    walkFasterTxtBox.Text = b.BaseStream.Position.ToString("X");
                     walkFast = b.ReadByte();
                     // 0x60 is the high byte of the ON word 0x6002 in the dump. OFF starts with
                     // 0x6A here and 0x67 for the bazooka kickback.
@@ -404,6 +476,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos - 4;
+                    noKickbackTxtBox.Text = b.BaseStream.Position.ToString("X");
                     noKick = b.ReadByte();
                     if (noKick == 0x60)
                     {
@@ -415,6 +488,7 @@ namespace ZAMN_Genesis_Editor
                     if (pos < 0)
                     { return; }
                     b.BaseStream.Position = pos - 3;
+                    invNeighborsTxtBox.Text = b.BaseStream.Position.ToString("X");
                     invNeighbor = b.ReadByte();
                     if (invNeighbor == 0x4E)
                     {
@@ -683,6 +757,31 @@ namespace ZAMN_Genesis_Editor
             {
                 MessageBox.Show("When this option is enabled, most enemies will completely ignore you and the neighbors, and will not chase after you.", "Important!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
+        }
+
+        /// <summary>
+        /// The index of the first place at or after start where pattern occurs in data, or -1.
+        /// </summary>
+        private int PatternAt(byte[] data, byte[] pattern, int start)
+        {
+            for (int i = start; i <= data.Length - pattern.Length; i++)
+            {
+                int j = 0;
+                while (j < pattern.Length && data[i + j] == pattern[j])
+                { j++; }
+                if (j == pattern.Length)
+                { return i; }
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Swaps the two bytes of a word, turning BinaryReader's low-byte-first read back into the
+        /// ROM's high-byte-first value.
+        /// </summary>
+        private ushort ReverseBytes16(ushort value)
+        {
+            return (ushort)((value >> 8) | (value << 8));
         }
 
         /// <summary>
