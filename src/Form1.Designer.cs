@@ -15,14 +15,14 @@ namespace ZAMN_Genesis_Editor
             this.SuspendLayout();
 
             this.Controls.Add(new Label { Text = "ROM:", Location = new Point(10, 13), AutoSize = true });
-            this.textBox1.ReadOnly = true;
-            this.textBox1.Location = new Point(60, 10);
-            this.textBox1.Width = 640;
+            this.romPathTxtBox.ReadOnly = true;
+            this.romPathTxtBox.Location = new Point(60, 10);
+            this.romPathTxtBox.Width = 640;
             this.openBtn.Location = new Point(710, 8);
             this.openBtn.Width = 110;
             this.europeanChkBox.Location = new Point(840, 10);
             this.europeanChkBox.AutoSize = true;
-            this.Controls.AddRange(new Control[] { this.textBox1, this.openBtn, this.europeanChkBox });
+            this.Controls.AddRange(new Control[] { this.romPathTxtBox, this.openBtn, this.europeanChkBox });
 
             this.groupsPanel.FlowDirection = FlowDirection.TopDown;
             this.groupsPanel.Location = new Point(4, 40);
@@ -161,7 +161,7 @@ namespace ZAMN_Genesis_Editor
             group.Height = y + 28;
         }
 
-        private TextBox textBox1 = new TextBox();
+        private TextBox romPathTxtBox = new TextBox();
         private OpenFileDialog ofd = new OpenFileDialog();
         private Button openBtn = new Button { Text = "Open ROM..." };
         private CheckBox europeanChkBox = new CheckBox { Text = "European ROM" };

@@ -45,15 +45,15 @@ namespace ZAMN_Genesis_Editor
         {
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                textBox1.Text = ofd.FileName;
+                romPathTxtBox.Text = ofd.FileName;
             }
         }
 
         private void showROMlastBtn_Click(object sender, EventArgs e)
         {
-            // The guard only checks that textBox1 is not empty; the file actually read is
+            // The guard only checks that romPathTxtBox is not empty; the file actually read is
             // ofd.FileName.
-            if (String.IsNullOrEmpty(textBox1.Text))
+            if (String.IsNullOrEmpty(romPathTxtBox.Text))
             {
                 MessageBox.Show("Open your ZAMN ROM first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -130,7 +130,7 @@ namespace ZAMN_Genesis_Editor
 
         private void showROMhpBtn_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(textBox1.Text))
+            if (String.IsNullOrEmpty(romPathTxtBox.Text))
             {
                 MessageBox.Show("Open your ZAMN ROM first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -186,7 +186,7 @@ namespace ZAMN_Genesis_Editor
 
         private void showROMpickupsBtn_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(textBox1.Text))
+            if (String.IsNullOrEmpty(romPathTxtBox.Text))
             {
                 MessageBox.Show("Open your ZAMN ROM first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -276,7 +276,7 @@ namespace ZAMN_Genesis_Editor
 
         private void showROMbosshpBtn_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(textBox1.Text))
+            if (String.IsNullOrEmpty(romPathTxtBox.Text))
             {
                 MessageBox.Show("Open your ZAMN ROM first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -347,7 +347,7 @@ namespace ZAMN_Genesis_Editor
 
         private void showROMmiscBtn_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(textBox1.Text))
+            if (String.IsNullOrEmpty(romPathTxtBox.Text))
             {
                 MessageBox.Show("Open your ZAMN ROM first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -387,7 +387,7 @@ namespace ZAMN_Genesis_Editor
 
         private void showROMmiscOptionsBtn_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(textBox1.Text))
+            if (String.IsNullOrEmpty(romPathTxtBox.Text))
             {
                 MessageBox.Show("Open your ZAMN ROM first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -560,7 +560,7 @@ namespace ZAMN_Genesis_Editor
 
         private void dumpBtn_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(textBox1.Text))
+            if (String.IsNullOrEmpty(romPathTxtBox.Text))
             {
                 MessageBox.Show("Open your ZAMN ROM first.", "Important!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -653,7 +653,7 @@ namespace ZAMN_Genesis_Editor
             tw.WriteLine(" ");
             tw.WriteLine("ZAMN (Genesis) ROM Editor ver 1.0 by Sam R.  sam.r@mail.example");
             tw.WriteLine(" ");
-            tw.WriteLine("Game: " + textBox1.Text);
+            tw.WriteLine("Game: " + romPathTxtBox.Text);
             tw.WriteLine(" ");
             tw.WriteLine("System: Genesis/Mega Drive");
             tw.WriteLine(" ");

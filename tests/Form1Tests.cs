@@ -112,7 +112,7 @@ namespace ZAMN_Genesis_Editor.Tests
             }
             File.WriteAllBytes(rom, image);
             Get<OpenFileDialog>("ofd").FileName = rom;
-            Get<TextBox>("textBox1").Text = rom;
+            Get<TextBox>("romPathTxtBox").Text = rom;
         }
 
         private void Click(string button)
@@ -129,10 +129,10 @@ namespace ZAMN_Genesis_Editor.Tests
         [Fact]
         public void OpenShowsTheFileDialogAndCancelKeepsThePath()
         {
-            Get<TextBox>("textBox1").Text = "kept";
+            Get<TextBox>("romPathTxtBox").Text = "kept";
             Click("openBtn");
             Assert.Equal(new[] { "Open" }, boxes);
-            Assert.Equal("kept", Get<TextBox>("textBox1").Text);
+            Assert.Equal("kept", Get<TextBox>("romPathTxtBox").Text);
         }
 
         [Theory]
