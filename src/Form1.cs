@@ -64,11 +64,8 @@ namespace ZAMN_Genesis_Editor
             // gameFile is valid for b.
             using (BinaryReader b = new BinaryReader(File.OpenRead(ofd.FileName)))
             {
-                byte[] gameFile;
-                gameFile = File.ReadAllBytes(ofd.FileName);
+                byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
-
-                pos = 0;
 
                 // The loop body runs exactly once. A return inside it leaves the whole handler, so
                 // controls filled by earlier steps keep their new values and later ones keep their
@@ -138,11 +135,8 @@ namespace ZAMN_Genesis_Editor
 
             using (BinaryReader b = new BinaryReader(File.OpenRead(ofd.FileName)))
             {
-                byte[] gameFile;
-                gameFile = File.ReadAllBytes(ofd.FileName);
+                byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
-
-                pos = 0;
 
                 for (int i = 0; i < 1; i++)
                 {
@@ -194,11 +188,8 @@ namespace ZAMN_Genesis_Editor
 
             using (BinaryReader b = new BinaryReader(File.OpenRead(ofd.FileName)))
             {
-                byte[] gameFile;
-                gameFile = File.ReadAllBytes(ofd.FileName);
+                byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
-
-                pos = 0;
 
                 for (int i = 0; i < 1; i++)
                 {
@@ -284,11 +275,8 @@ namespace ZAMN_Genesis_Editor
 
             using (BinaryReader b = new BinaryReader(File.OpenRead(ofd.FileName)))
             {
-                byte[] gameFile;
-                gameFile = File.ReadAllBytes(ofd.FileName);
+                byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
-
-                pos = 0;
 
                 for (int i = 0; i < 1; i++)
                 {
@@ -355,11 +343,8 @@ namespace ZAMN_Genesis_Editor
 
             using (BinaryReader b = new BinaryReader(File.OpenRead(ofd.FileName)))
             {
-                byte[] gameFile;
-                gameFile = File.ReadAllBytes(ofd.FileName);
+                byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
-
-                pos = 0;
 
                 for (int i = 0; i < 1; i++)
                 {
@@ -404,11 +389,8 @@ namespace ZAMN_Genesis_Editor
 
             using (BinaryReader b = new BinaryReader(File.OpenRead(ofd.FileName)))
             {
-                byte[] gameFile;
-                gameFile = File.ReadAllBytes(ofd.FileName);
+                byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
-
-                pos = 0;
 
                 for (int i = 0; i < 1; i++)
                 {
