@@ -67,61 +67,57 @@ namespace ZAMN_Genesis_Editor
                 byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
 
-                // The loop body runs exactly once. A return inside it leaves the whole handler, so
-                // controls filled by earlier steps keep their new values and later ones keep their
-                // old values.
-                for (int i = 0; i < 1; i++)
-                {
-                    // Every search starts again at offset 0, so each pattern is looked up over the
-                    // whole image, independent of the searches before it.
-                    pos = 0;
-                    pos = PatternAt(gameFile, invTimer, pos);
-                    // A negative result means the pattern was not found, and every read after this
-                    // point is skipped.
-                    if (pos < 0)
-                    { return; }
-                    // Offsets are relative to the start of the match and may be negative, reading
-                    // bytes that sit before the pattern. Here the word starts 3 bytes before the
-                    // match.
-                    b.BaseStream.Position = pos - 3;
-                    invWhenHit14TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    // BinaryReader reads the two bytes low byte first, so bytes 01 2C come back as
-                    // 0x2C01. ReverseBytes16 is applied to that result before it reaches the
-                    // control, for every 16-bit field in these handlers.
-                    lastInvNUD.Value = ReverseBytes16(b.ReadUInt16());
+                // A return leaves the whole handler, so controls filled by earlier steps keep their
+                // new values and later ones keep their old values.
+                // Every search starts again at offset 0, so each pattern is looked up over the
+                // whole image, independent of the searches before it.
+                pos = 0;
+                pos = PatternAt(gameFile, invTimer, pos);
+                // A negative result means the pattern was not found, and every read after this
+                // point is skipped.
+                if (pos < 0)
+                { return; }
+                // Offsets are relative to the start of the match and may be negative, reading
+                // bytes that sit before the pattern. Here the word starts 3 bytes before the
+                // match.
+                b.BaseStream.Position = pos - 3;
+                invWhenHit14TxtBox.Text = b.BaseStream.Position.ToString("X");
+                // BinaryReader reads the two bytes low byte first, so bytes 01 2C come back as
+                // 0x2C01. ReverseBytes16 is applied to that result before it reaches the
+                // control, for every 16-bit field in these handlers.
+                lastInvNUD.Value = ReverseBytes16(b.ReadUInt16());
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, contHealth, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 24;
-                    invWhenDie15TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    lastInvDieNUD.Value = ReverseBytes16(b.ReadUInt16());
+                pos = 0;
+                pos = PatternAt(gameFile, contHealth, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 24;
+                invWhenDie15TxtBox.Text = b.BaseStream.Position.ToString("X");
+                lastInvDieNUD.Value = ReverseBytes16(b.ReadUInt16());
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, shoeTimer, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos - 2;
-                    lastSpeedShoes16TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    lastShoesNUD.Value = ReverseBytes16(b.ReadUInt16());
+                pos = 0;
+                pos = PatternAt(gameFile, shoeTimer, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos - 2;
+                lastSpeedShoes16TxtBox.Text = b.BaseStream.Position.ToString("X");
+                lastShoesNUD.Value = ReverseBytes16(b.ReadUInt16());
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, monsterTimer, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos - 2;
-                    lastMonster17TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    lastMonsterNUD.Value = ReverseBytes16(b.ReadUInt16());
+                pos = 0;
+                pos = PatternAt(gameFile, monsterTimer, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos - 2;
+                lastMonster17TxtBox.Text = b.BaseStream.Position.ToString("X");
+                lastMonsterNUD.Value = ReverseBytes16(b.ReadUInt16());
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, ghostTimer, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos - 2;
-                    lastGhost18TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    lastGhostNUD.Value = ReverseBytes16(b.ReadUInt16());
-                }
+                pos = 0;
+                pos = PatternAt(gameFile, ghostTimer, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos - 2;
+                lastGhost18TxtBox.Text = b.BaseStream.Position.ToString("X");
+                lastGhostNUD.Value = ReverseBytes16(b.ReadUInt16());
             }
         }
 
@@ -138,43 +134,40 @@ namespace ZAMN_Genesis_Editor
                 byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
 
-                for (int i = 0; i < 1; i++)
-                {
-                    pos = 0;
-                    pos = PatternAt(gameFile, hpWerewolf, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 24;
-                    hpWereWolf27TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    // Enemy hit points are single bytes, so no byte swap is needed.
-                    hpWerewolfNUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, hpWerewolf, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 24;
+                hpWereWolf27TxtBox.Text = b.BaseStream.Position.ToString("X");
+                // Enemy hit points are single bytes, so no byte swap is needed.
+                hpWerewolfNUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, hpPurpleAnt, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 13;
-                    hpPurpleAnt28TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    hpPurpleAntNUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, hpPurpleAnt, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 13;
+                hpPurpleAnt28TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpPurpleAntNUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, hpSnakeoid, pos);
-                    if (pos < 0)
-                    { return; }
-                    // The HP byte sits just before the match. A match at offset 0 would make the
-                    // position negative.
-                    b.BaseStream.Position = pos - 1;
-                    hpSnakeoid29TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    hpSnakeoidNUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, hpSnakeoid, pos);
+                if (pos < 0)
+                { return; }
+                // The HP byte sits just before the match. A match at offset 0 would make the
+                // position negative.
+                b.BaseStream.Position = pos - 1;
+                hpSnakeoid29TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpSnakeoidNUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, hpGiantBabyPattern, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos - 7;
-                    hpGiantBabyTxtBox.Text = b.BaseStream.Position.ToString("X");
-                    hpGiantBabyNUD.Value = b.ReadByte();
-                }
+                pos = 0;
+                pos = PatternAt(gameFile, hpGiantBabyPattern, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos - 7;
+                hpGiantBabyTxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpGiantBabyNUD.Value = b.ReadByte();
             }
         }
 
@@ -191,77 +184,74 @@ namespace ZAMN_Genesis_Editor
                 byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
 
-                for (int i = 0; i < 1; i++)
-                {
-                    pos = 0;
-                    // All pickup values sit at fixed distances from one pattern. Repeating the
-                    // search gives the same pos each time. Offsets used: squirtgun +4, fire
-                    // extinguisher +6, weed eater +10, bazooka +14, soda +16, dishes +24 (words),
-                    // keys +105 and first aid +119 (bytes).
-                    pos = PatternAt(gameFile, pickupBaseAddr, pos);
-                    if (pos < 0)
-                    { return; }
-                    // The squirtgun ammo word starts 4 bytes after the match.
-                    b.BaseStream.Position = pos + 4;
-                    pickupSquirtgun19TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    pickupSquirtgunAmmoNUD.Value = ReverseBytes16(b.ReadUInt16());
+                pos = 0;
+                // All pickup values sit at fixed distances from one pattern. Repeating the
+                // search gives the same pos each time. Offsets used: squirtgun +4, fire
+                // extinguisher +6, weed eater +10, bazooka +14, soda +16, dishes +24 (words),
+                // keys +105 and first aid +119 (bytes).
+                pos = PatternAt(gameFile, pickupBaseAddr, pos);
+                if (pos < 0)
+                { return; }
+                // The squirtgun ammo word starts 4 bytes after the match.
+                b.BaseStream.Position = pos + 4;
+                pickupSquirtgun19TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pickupSquirtgunAmmoNUD.Value = ReverseBytes16(b.ReadUInt16());
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, pickupBaseAddr, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 14;
-                    pickupBazooka20TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    pickupBazookaAmmoNUD.Value = ReverseBytes16(b.ReadUInt16());
+                pos = 0;
+                pos = PatternAt(gameFile, pickupBaseAddr, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 14;
+                pickupBazooka20TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pickupBazookaAmmoNUD.Value = ReverseBytes16(b.ReadUInt16());
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, pickupBaseAddr, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 119;
-                    pickupFirstAid21TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    pickupHealthKitNUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, pickupBaseAddr, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 119;
+                pickupFirstAid21TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pickupHealthKitNUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, pickupBaseAddr, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 105;
-                    pickupKeys22TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    pickupKeysNUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, pickupBaseAddr, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 105;
+                pickupKeys22TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pickupKeysNUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, pickupBaseAddr, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 16;
-                    pickupSodaCans23TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    pickupSodaCansNUD.Value = ReverseBytes16(b.ReadUInt16());
+                pos = 0;
+                pos = PatternAt(gameFile, pickupBaseAddr, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 16;
+                pickupSodaCans23TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pickupSodaCansNUD.Value = ReverseBytes16(b.ReadUInt16());
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, pickupBaseAddr, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 24;
-                    pickupDishes24TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    pickupDishesNUD.Value = ReverseBytes16(b.ReadUInt16());
+                pos = 0;
+                pos = PatternAt(gameFile, pickupBaseAddr, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 24;
+                pickupDishes24TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pickupDishesNUD.Value = ReverseBytes16(b.ReadUInt16());
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, pickupBaseAddr, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 10;
-                    pickupWeedEater25TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    pickupWeedEaterNUD.Value = ReverseBytes16(b.ReadUInt16());
+                pos = 0;
+                pos = PatternAt(gameFile, pickupBaseAddr, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 10;
+                pickupWeedEater25TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pickupWeedEaterNUD.Value = ReverseBytes16(b.ReadUInt16());
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, pickupBaseAddr, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 6;
-                    pickupFireExt26TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    pickupFireExtNUD.Value = ReverseBytes16(b.ReadUInt16());
-                }
+                pos = 0;
+                pos = PatternAt(gameFile, pickupBaseAddr, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 6;
+                pickupFireExt26TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pickupFireExtNUD.Value = ReverseBytes16(b.ReadUInt16());
             }
         }
 
@@ -278,58 +268,55 @@ namespace ZAMN_Genesis_Editor
                 byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
 
-                for (int i = 0; i < 1; i++)
-                {
-                    pos = 0;
-                    pos = PatternAt(gameFile, hpBossSpider1, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos - 1;
-                    hpBossSpiderStart30TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    hpBossSpider1NUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, hpBossSpider1, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos - 1;
+                hpBossSpiderStart30TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossSpider1NUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    // The middle HP, final HP and damage assist are all taken from the
-                    // hpBossSpider2 match, at +11, +23 and +43.
-                    pos = PatternAt(gameFile, hpBossSpider2, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 11;
-                    hpBossSpiderMiddle31TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    hpBossSpider2NUD.Value = b.ReadByte();
+                pos = 0;
+                // The middle HP, final HP and damage assist are all taken from the
+                // hpBossSpider2 match, at +11, +23 and +43.
+                pos = PatternAt(gameFile, hpBossSpider2, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 11;
+                hpBossSpiderMiddle31TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossSpider2NUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, hpBossSpider2, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 23;
-                    hpBossSpiderFinal32TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    hpBossSpider3NUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, hpBossSpider2, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 23;
+                hpBossSpiderFinal32TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossSpider3NUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, hpBossSpider2, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 43;
-                    hpBossSpiderAssist33TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    hpAdditionalDamageNUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, hpBossSpider2, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 43;
+                hpBossSpiderAssist33TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpAdditionalDamageNUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, hpBossHead1, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 9;
-                    hpBossHeadStart34TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    hpBossHead1NUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, hpBossHead1, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 9;
+                hpBossHeadStart34TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossHead1NUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, hpBossHead2, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 8;
-                    hpBossHeadFinal35TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    hpBossHead2NUD.Value = b.ReadByte();
-                }
+                pos = 0;
+                pos = PatternAt(gameFile, hpBossHead2, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 8;
+                hpBossHeadFinal35TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossHead2NUD.Value = b.ReadByte();
             }
         }
 
@@ -346,27 +333,24 @@ namespace ZAMN_Genesis_Editor
                 byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
 
-                for (int i = 0; i < 1; i++)
-                {
-                    pos = 0;
-                    pos = PatternAt(gameFile, music, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 5;
-                    music37TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    // Music is a single byte, 5 bytes after the match.
-                    musicNUD.Value = b.ReadByte();
+                pos = 0;
+                pos = PatternAt(gameFile, music, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 5;
+                music37TxtBox.Text = b.BaseStream.Position.ToString("X");
+                // Music is a single byte, 5 bytes after the match.
+                musicNUD.Value = b.ReadByte();
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, pointsRescued, pos);
-                    if (pos < 0)
-                    { return; }
-                    // The points-per-rescue word sits 59 bytes after the match and is byte-swapped
-                    // like the timers.
-                    b.BaseStream.Position = pos + 59;
-                    pointsRescued36TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    pointsRescuedNUD.Value = ReverseBytes16(b.ReadUInt16());
-                }
+                pos = 0;
+                pos = PatternAt(gameFile, pointsRescued, pos);
+                if (pos < 0)
+                { return; }
+                // The points-per-rescue word sits 59 bytes after the match and is byte-swapped
+                // like the timers.
+                b.BaseStream.Position = pos + 59;
+                pointsRescued36TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pointsRescuedNUD.Value = ReverseBytes16(b.ReadUInt16());
             }
         }
 
@@ -392,90 +376,87 @@ namespace ZAMN_Genesis_Editor
                 byte[] gameFile = File.ReadAllBytes(ofd.FileName);
                 int pos = 0;
 
-                for (int i = 0; i < 1; i++)
+                pos = 0;
+                pos = PatternAt(gameFile, playMonsterPattern, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 11;
+                playMonsterTxtBox.Text = b.BaseStream.Position.ToString("X");
+                // The byte is kept in a field because dumpBtn_Click reports ON or OFF from it.
+                // The dump therefore shows the last read made by this handler, not a fresh
+                // read of the file.
+                playMonsterVar = b.ReadByte();
+                // Only the first byte of the word is compared. 0x52 is the high byte of the ON
+                // word 0x526E listed in the dump, while OFF starts with 0x42.
+                if (playMonsterVar == 0x52)
                 {
-                    pos = 0;
-                    pos = PatternAt(gameFile, playMonsterPattern, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 11;
-                    playMonsterTxtBox.Text = b.BaseStream.Position.ToString("X");
-                    // The byte is kept in a field because dumpBtn_Click reports ON or OFF from it.
-                    // The dump therefore shows the last read made by this handler, not a fresh
-                    // read of the file.
-                    playMonsterVar = b.ReadByte();
-                    // Only the first byte of the word is compared. 0x52 is the high byte of the ON
-                    // word 0x526E listed in the dump, while OFF starts with 0x42.
-                    if (playMonsterVar == 0x52)
-                    {
-                        // Setting Checked in code does not raise the Click event, so the option
-                        // message boxes are not shown while loading.
-                        playMonsterChkBox.Checked = true;
-                    }
+                    // Setting Checked in code does not raise the Click event, so the option
+                    // message boxes are not shown while loading.
+                    playMonsterChkBox.Checked = true;
+                }
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, levelSelectPattern2, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos + 105;
-                    levelSelect4TxtBox.Text = b.BaseStream.Position.ToString("X");
-                    levelSelectVar = b.ReadByte();
-                    // 0x4E is the high byte of the ON words in the dump (0x4E71, 0x4E75). The same
-                    // test is used for zombies ignore and invincible neighbors.
-                    if (levelSelectVar == 0x4E)
-                    {
-                        levelSelectChkBox.Checked = true;
-                    }
+                pos = 0;
+                pos = PatternAt(gameFile, levelSelectPattern2, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos + 105;
+                levelSelect4TxtBox.Text = b.BaseStream.Position.ToString("X");
+                levelSelectVar = b.ReadByte();
+                // 0x4E is the high byte of the ON words in the dump (0x4E71, 0x4E75). The same
+                // test is used for zombies ignore and invincible neighbors.
+                if (levelSelectVar == 0x4E)
+                {
+                    levelSelectChkBox.Checked = true;
+                }
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, zombiesIgnorePattern, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos - 13;
-                    zombiesIgnoreTxtBox.Text = b.BaseStream.Position.ToString("X");
-                    zombiesIgnoreVar = b.ReadByte();
-                    if (zombiesIgnoreVar == 0x4E)
-                    {
-                        zombiesIgnoreChkBox.Checked = true;
-                    }
+                pos = 0;
+                pos = PatternAt(gameFile, zombiesIgnorePattern, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos - 13;
+                zombiesIgnoreTxtBox.Text = b.BaseStream.Position.ToString("X");
+                zombiesIgnoreVar = b.ReadByte();
+                if (zombiesIgnoreVar == 0x4E)
+                {
+                    zombiesIgnoreChkBox.Checked = true;
+                }
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, walkFasterPattern, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos - 10;
-                    walkFasterTxtBox.Text = b.BaseStream.Position.ToString("X");
-                    walkFast = b.ReadByte();
-                    // 0x60 is the high byte of the ON word 0x6002 in the dump. OFF starts with
-                    // 0x6A here and 0x67 for the bazooka kickback.
-                    if (walkFast == 0x60)
-                    {
-                        walkFasterChkBox.Checked = true;
-                    }
+                pos = 0;
+                pos = PatternAt(gameFile, walkFasterPattern, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos - 10;
+                walkFasterTxtBox.Text = b.BaseStream.Position.ToString("X");
+                walkFast = b.ReadByte();
+                // 0x60 is the high byte of the ON word 0x6002 in the dump. OFF starts with
+                // 0x6A here and 0x67 for the bazooka kickback.
+                if (walkFast == 0x60)
+                {
+                    walkFasterChkBox.Checked = true;
+                }
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, noKickbackPattern, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos - 4;
-                    noKickbackTxtBox.Text = b.BaseStream.Position.ToString("X");
-                    noKick = b.ReadByte();
-                    if (noKick == 0x60)
-                    {
-                        noKickBazookaChkBox.Checked = true;
-                    }
+                pos = 0;
+                pos = PatternAt(gameFile, noKickbackPattern, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos - 4;
+                noKickbackTxtBox.Text = b.BaseStream.Position.ToString("X");
+                noKick = b.ReadByte();
+                if (noKick == 0x60)
+                {
+                    noKickBazookaChkBox.Checked = true;
+                }
 
-                    pos = 0;
-                    pos = PatternAt(gameFile, invNeighborsPattern, pos);
-                    if (pos < 0)
-                    { return; }
-                    b.BaseStream.Position = pos - 3;
-                    invNeighborsTxtBox.Text = b.BaseStream.Position.ToString("X");
-                    invNeighbor = b.ReadByte();
-                    if (invNeighbor == 0x4E)
-                    {
-                        invNeighborsChkBox.Checked = true;
-                    }
+                pos = 0;
+                pos = PatternAt(gameFile, invNeighborsPattern, pos);
+                if (pos < 0)
+                { return; }
+                b.BaseStream.Position = pos - 3;
+                invNeighborsTxtBox.Text = b.BaseStream.Position.ToString("X");
+                invNeighbor = b.ReadByte();
+                if (invNeighbor == 0x4E)
+                {
+                    invNeighborsChkBox.Checked = true;
                 }
             }
         }
