@@ -70,22 +70,22 @@ namespace ZAMN_Genesis_Editor
             AddRow(group, "Werewolfs", this.hpWerewolfNUD, this.hpWereWolf27TxtBox);
             AddRow(group, "Purple/Black Ants", this.hpPurpleAntNUD, this.hpPurpleAnt28TxtBox);
             AddRow(group, "Snakeoids", this.hpSnakeoidNUD, this.hpSnakeoid29TxtBox);
-            AddRow(group, "Giant Babies", this.hpGiantBabyNUD, this.hpGiantBabyTxtBox);
+            AddRow(group, "Giant Babies", this.hpGiantBabyNUD, this.hpGiantBaby30TxtBox);
             AddRow(group, "", this.showROMhpBtn);
 
             group = AddGroup("Boss HP");
-            AddRow(group, "Spider starting HP", this.hpBossSpider1NUD, this.hpBossSpiderStart30TxtBox);
-            AddRow(group, "Spider middle HP", this.hpBossSpider2NUD, this.hpBossSpiderMiddle31TxtBox);
-            AddRow(group, "Spider final HP", this.hpBossSpider3NUD, this.hpBossSpiderFinal32TxtBox);
-            AddRow(group, "Spider damage assist (lvl 36)", this.hpAdditionalDamageNUD, this.hpBossSpiderAssist33TxtBox);
-            AddRow(group, "Head starting HP", this.hpBossHead1NUD, this.hpBossHeadStart34TxtBox);
-            AddRow(group, "Head final HP", this.hpBossHead2NUD, this.hpBossHeadFinal35TxtBox);
+            AddRow(group, "Spider starting HP", this.hpBossSpider1NUD, this.hpBossSpiderStart31TxtBox);
+            AddRow(group, "Spider middle HP", this.hpBossSpider2NUD, this.hpBossSpiderMiddle32TxtBox);
+            AddRow(group, "Spider final HP", this.hpBossSpider3NUD, this.hpBossSpiderFinal33TxtBox);
+            AddRow(group, "Spider damage assist (lvl 36)", this.hpAdditionalDamageNUD, this.hpBossSpiderAssist34TxtBox);
+            AddRow(group, "Head starting HP", this.hpBossHead1NUD, this.hpBossHeadStart35TxtBox);
+            AddRow(group, "Head final HP", this.hpBossHead2NUD, this.hpBossHeadFinal36TxtBox);
             AddRow(group, "What these are", this.bossHPinfoBtn);
             AddRow(group, "", this.showROMbosshpBtn);
 
             group = AddGroup("Music and points");
-            AddRow(group, "Points per neighbor rescued", this.pointsRescuedNUD, this.pointsRescued36TxtBox);
-            AddRow(group, "Music during level 1", this.musicNUD, this.music37TxtBox);
+            AddRow(group, "Points per neighbor rescued", this.pointsRescuedNUD, this.pointsRescued37TxtBox);
+            AddRow(group, "Music during level 1", this.musicNUD, this.music38TxtBox);
             AddRow(group, "", this.showROMmiscBtn);
 
             group = AddGroup("Options");
@@ -234,15 +234,15 @@ namespace ZAMN_Genesis_Editor
         private TextBox hpWereWolf27TxtBox = new TextBox();
         private TextBox hpPurpleAnt28TxtBox = new TextBox();
         private TextBox hpSnakeoid29TxtBox = new TextBox();
-        private TextBox hpGiantBabyTxtBox = new TextBox();
-        private TextBox hpBossSpiderStart30TxtBox = new TextBox();
-        private TextBox hpBossSpiderMiddle31TxtBox = new TextBox();
-        private TextBox hpBossSpiderFinal32TxtBox = new TextBox();
-        private TextBox hpBossSpiderAssist33TxtBox = new TextBox();
-        private TextBox hpBossHeadStart34TxtBox = new TextBox();
-        private TextBox hpBossHeadFinal35TxtBox = new TextBox();
-        private TextBox pointsRescued36TxtBox = new TextBox();
-        private TextBox music37TxtBox = new TextBox();
+        private TextBox hpGiantBaby30TxtBox = new TextBox();
+        private TextBox hpBossSpiderStart31TxtBox = new TextBox();
+        private TextBox hpBossSpiderMiddle32TxtBox = new TextBox();
+        private TextBox hpBossSpiderFinal33TxtBox = new TextBox();
+        private TextBox hpBossSpiderAssist34TxtBox = new TextBox();
+        private TextBox hpBossHeadStart35TxtBox = new TextBox();
+        private TextBox hpBossHeadFinal36TxtBox = new TextBox();
+        private TextBox pointsRescued37TxtBox = new TextBox();
+        private TextBox music38TxtBox = new TextBox();
         private TextBox playMonsterTxtBox = new TextBox();
         private TextBox levelSelect1TxtBox = new TextBox();
         private TextBox levelSelect2TxtBox = new TextBox();

@@ -166,7 +166,7 @@ namespace ZAMN_Genesis_Editor
                 if (pos < 0)
                 { return; }
                 b.BaseStream.Position = pos - 7;
-                hpGiantBabyTxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpGiantBaby30TxtBox.Text = b.BaseStream.Position.ToString("X");
                 hpGiantBabyNUD.Value = b.ReadByte();
             }
         }
@@ -273,7 +273,7 @@ namespace ZAMN_Genesis_Editor
                 if (pos < 0)
                 { return; }
                 b.BaseStream.Position = pos - 1;
-                hpBossSpiderStart30TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossSpiderStart31TxtBox.Text = b.BaseStream.Position.ToString("X");
                 hpBossSpider1NUD.Value = b.ReadByte();
 
                 pos = 0;
@@ -283,7 +283,7 @@ namespace ZAMN_Genesis_Editor
                 if (pos < 0)
                 { return; }
                 b.BaseStream.Position = pos + 11;
-                hpBossSpiderMiddle31TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossSpiderMiddle32TxtBox.Text = b.BaseStream.Position.ToString("X");
                 hpBossSpider2NUD.Value = b.ReadByte();
 
                 pos = 0;
@@ -291,7 +291,7 @@ namespace ZAMN_Genesis_Editor
                 if (pos < 0)
                 { return; }
                 b.BaseStream.Position = pos + 23;
-                hpBossSpiderFinal32TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossSpiderFinal33TxtBox.Text = b.BaseStream.Position.ToString("X");
                 hpBossSpider3NUD.Value = b.ReadByte();
 
                 pos = 0;
@@ -299,7 +299,7 @@ namespace ZAMN_Genesis_Editor
                 if (pos < 0)
                 { return; }
                 b.BaseStream.Position = pos + 43;
-                hpBossSpiderAssist33TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossSpiderAssist34TxtBox.Text = b.BaseStream.Position.ToString("X");
                 hpAdditionalDamageNUD.Value = b.ReadByte();
 
                 pos = 0;
@@ -307,7 +307,7 @@ namespace ZAMN_Genesis_Editor
                 if (pos < 0)
                 { return; }
                 b.BaseStream.Position = pos + 9;
-                hpBossHeadStart34TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossHeadStart35TxtBox.Text = b.BaseStream.Position.ToString("X");
                 hpBossHead1NUD.Value = b.ReadByte();
 
                 pos = 0;
@@ -315,7 +315,7 @@ namespace ZAMN_Genesis_Editor
                 if (pos < 0)
                 { return; }
                 b.BaseStream.Position = pos + 8;
-                hpBossHeadFinal35TxtBox.Text = b.BaseStream.Position.ToString("X");
+                hpBossHeadFinal36TxtBox.Text = b.BaseStream.Position.ToString("X");
                 hpBossHead2NUD.Value = b.ReadByte();
             }
         }
@@ -338,7 +338,7 @@ namespace ZAMN_Genesis_Editor
                 if (pos < 0)
                 { return; }
                 b.BaseStream.Position = pos + 5;
-                music37TxtBox.Text = b.BaseStream.Position.ToString("X");
+                music38TxtBox.Text = b.BaseStream.Position.ToString("X");
                 // Music is a single byte, 5 bytes after the match.
                 musicNUD.Value = b.ReadByte();
 
@@ -349,7 +349,7 @@ namespace ZAMN_Genesis_Editor
                 // The points-per-rescue word sits 59 bytes after the match and is byte-swapped
                 // like the timers.
                 b.BaseStream.Position = pos + 59;
-                pointsRescued36TxtBox.Text = b.BaseStream.Position.ToString("X");
+                pointsRescued37TxtBox.Text = b.BaseStream.Position.ToString("X");
                 pointsRescuedNUD.Value = ReverseBytes16(b.ReadUInt16());
             }
         }
@@ -660,15 +660,15 @@ namespace ZAMN_Genesis_Editor
             tw.WriteLine("#27 " + hpWereWolf27TxtBox.Text + "  Value: " + hpWerewolfNUD.Value + "  How much HP Werewolfs have.");
             tw.WriteLine("#28 " + hpPurpleAnt28TxtBox.Text + "  Value: " + hpPurpleAntNUD.Value + "  How much HP Purple/Black Ants have (levels 16, 32, etc).");
             tw.WriteLine("#29 " + hpSnakeoid29TxtBox.Text + "  Value: " + hpSnakeoidNUD.Value + "  How much HP the Snakeoids have.");
-            tw.WriteLine("#30 " + hpGiantBabyTxtBox.Text + "  Value: " + hpGiantBabyNUD.Value + "  How much HP the Giant Babies have.");
-            tw.WriteLine("#31 " + hpBossSpiderStart30TxtBox.Text + "  Value: " + hpBossSpider1NUD.Value + "  How much HP Boss Spiders start with (levels 36 & 48).");
-            tw.WriteLine("#32 " + hpBossSpiderMiddle31TxtBox.Text + "  Value: " + hpBossSpider2NUD.Value + "  Boss Spiders second amount of HP (used 4 times).");
-            tw.WriteLine("#33 " + hpBossSpiderFinal32TxtBox.Text + "  Value: " + hpBossSpider3NUD.Value + "  Boss Spiders final amount of HP.");
-            tw.WriteLine("#34 " + hpBossSpiderAssist33TxtBox.Text + "  Value: " + hpAdditionalDamageNUD.Value + "  How much extra damage you do to lvl 36 Boss Spider per shot.");
-            tw.WriteLine("#35 " + hpBossHeadStart34TxtBox.Text + "  Value: " + hpBossHead1NUD.Value + "  How much HP Boss Head starts with (level 48).");
-            tw.WriteLine("#36 " + hpBossHeadFinal35TxtBox.Text + "  Value: " + hpBossHead2NUD.Value + "  Boss Head's final amount of HP (used 3 times).");
-            tw.WriteLine("#37 " + pointsRescued36TxtBox.Text + "  Value: " + pointsRescuedNUD.Value + "  How many points you get for each neighbor rescued.");
-            tw.WriteLine("#38 " + music37TxtBox.Text + "  Value: " + musicNUD.Value + "  Music that plays during level 1.");
+            tw.WriteLine("#30 " + hpGiantBaby30TxtBox.Text + "  Value: " + hpGiantBabyNUD.Value + "  How much HP the Giant Babies have.");
+            tw.WriteLine("#31 " + hpBossSpiderStart31TxtBox.Text + "  Value: " + hpBossSpider1NUD.Value + "  How much HP Boss Spiders start with (levels 36 & 48).");
+            tw.WriteLine("#32 " + hpBossSpiderMiddle32TxtBox.Text + "  Value: " + hpBossSpider2NUD.Value + "  Boss Spiders second amount of HP (used 4 times).");
+            tw.WriteLine("#33 " + hpBossSpiderFinal33TxtBox.Text + "  Value: " + hpBossSpider3NUD.Value + "  Boss Spiders final amount of HP.");
+            tw.WriteLine("#34 " + hpBossSpiderAssist34TxtBox.Text + "  Value: " + hpAdditionalDamageNUD.Value + "  How much extra damage you do to lvl 36 Boss Spider per shot.");
+            tw.WriteLine("#35 " + hpBossHeadStart35TxtBox.Text + "  Value: " + hpBossHead1NUD.Value + "  How much HP Boss Head starts with (level 48).");
+            tw.WriteLine("#36 " + hpBossHeadFinal36TxtBox.Text + "  Value: " + hpBossHead2NUD.Value + "  Boss Head's final amount of HP (used 3 times).");
+            tw.WriteLine("#37 " + pointsRescued37TxtBox.Text + "  Value: " + pointsRescuedNUD.Value + "  How many points you get for each neighbor rescued.");
+            tw.WriteLine("#38 " + music38TxtBox.Text + "  Value: " + musicNUD.Value + "  Music that plays during level 1.");
             // The ON and OFF words listed here are the ones the misc-options checks test by their
             // first byte.
             tw.WriteLine("#39 " + playMonsterTxtBox.Text + "  Value: " + playMonsterValue + "  Play as the monster (ON = 0x526E, OFF = 0x426E).");
